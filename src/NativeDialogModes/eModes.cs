@@ -1,0 +1,13 @@
+using UnityEngine;
+
+namespace NativeDialogModes
+{
+	/// <summary>
+	/// Dialog modes for the native share dialog: a web view or a fast app switch share dialog.
+	/// </summary>
+	public enum eModes
+	{
+		WEBVIEW_DIALOG_MODE,
+		FAST_APP_SWITCH_SHARE_DIALOG
+	}
+}
