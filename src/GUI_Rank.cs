@@ -146,5 +146,6 @@ public class GUI_Rank : MonoBehaviour
 
 	void InviteFriendsCallback (FBResult result)
 	{
+		DecodeInvite (result.Text);
 	}
 }

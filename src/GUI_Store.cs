@@ -56,6 +56,7 @@ public class GUI_Store : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		Keys ();
+		Swipe ();
 		foreach (GameObject I in ListaDeItens) {
 			if (GameMaster.Get.Button (I.collider2D)) {	
 				// Clicking an item only selects it and refreshes the labels; buying and selling

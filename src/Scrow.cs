@@ -6,7 +6,7 @@ public class Scrow : Enemy {
 
 	// Use this for initialization
 	void Start () {
-		// Loads the CBlade prefab from Resources; spawned blades never have SetLevel called here.
+		// Loads the CBlade prefab from Resources; each spawned blade gets this Scrow's level.
 		Blade = Resources.Load ("CBlade" ,typeof(GameObject)) as GameObject;
 		// Every second from 1 s on, a 50% roll spawns a blade at this position.
 		InvokeRepeating ("Spawn", 1, 1);
@@ -27,6 +27,7 @@ public class Scrow : Enemy {
 		if (Random.Range (0, 100) < 50) {
 				GameObject A = Instantiate (Blade) as GameObject;
 				A.transform.position = 	transform.position;
+				A.GetComponent<CBlade> ().SetLevel (maxLevel);
 		}
 
 	}
