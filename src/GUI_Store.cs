@@ -135,8 +135,7 @@ public class GUI_Store : MonoBehaviour {
 	{
 		if (I.Quantidade > 0) {
 			SoundMaster.SM.Play(SoundMaster.SM.Coin_Sound);
-			// Price / 5 is integer division before rounding, so a price of 24 gives 4, not 5.
-			Gold += Mathf.RoundToInt (I.Price / 5);
+			Gold += Mathf.RoundToInt (I.Price / 5f);
 			LabelGold.text = Gold.ToString ();
 			PlayerPrefs.SetInt ("Gold", Gold);
 			I.Quantidade --;

@@ -47,8 +47,8 @@ public class MenuAndStoreTests
 		Assert.Equal (0, PlayerPrefs.GetInt ("Gold"));
 		Assert.Equal (1, Item.ItemList [1].Quantidade);
 		Game.Click ("Bt_Sell");
-		Assert.Equal (4, PlayerPrefs.GetInt ("Gold"));
-		Assert.Equal ("4", Game.Text ("LabelGold"));
+		Assert.Equal (5, PlayerPrefs.GetInt ("Gold"));
+		Assert.Equal ("5", Game.Text ("LabelGold"));
 		Assert.Equal ("Number: 0", Game.Text ("ItemNumber"));
 		Assert.Equal (2, Regex.Matches (Game.Output.ToString (), "Sound: Coin").Count);
 	}
