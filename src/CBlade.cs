@@ -8,7 +8,7 @@ public class CBlade : Enemy {
 	void Start () {
 		// Heads toward where the player was at spawn and keeps that heading, only reflecting off
 		// walls.
-		Direction = ( Vector2)(Player.Get.transform.position - transform.position).normalized;
+		Direction = (Player.Get.transform.position - transform.position).normalized;
 	}
 
 	public override void SetLevel (int x)

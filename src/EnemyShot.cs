@@ -10,7 +10,7 @@ public class EnemyShot : Enemy {
 		// destroyed by touch or leaving view.
 		Defense = float.PositiveInfinity;
 		// Aims once at spawn and flies straight.
-		Direction = ( Vector2)(Player.Get.transform.position - transform.position).normalized;
+		Direction = (Player.Get.transform.position - transform.position).normalized;
 	}
 
 	public override void SetLevel (int x)

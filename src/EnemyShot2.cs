@@ -7,7 +7,7 @@ public class EnemyShot2 : Enemy {
 		Speed = 5;
 		Atack = 20;
 		Defense = float.PositiveInfinity;
-		Direction = ( Vector2)(Player.Get.transform.position - transform.position).normalized;
+		Direction = (Player.Get.transform.position - transform.position).normalized;
 	}
 	
 	// Update is called once per frame

@@ -24,7 +24,7 @@ public class Shooter2 : Enemy {
 	
 	// Update is called once per frame
 	void Update () {
-		Direction = ( Vector2)(Player.Get.transform.position - transform.position).normalized;
+		Direction = (Player.Get.transform.position - transform.position).normalized;
 		Movement ();
 		
 	}
