@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Shooter : Enemy {
 
-	EnemyShot x;
+	EnemyShot Shot;
 	bool Move;
 
 	// Use this for initialization
@@ -10,7 +10,7 @@ public class Shooter : Enemy {
 
 		// The shot prefab is loaded once; each fired shot aims itself at the player in its own
 		// Start.
-		x = Resources.Load ("EnemyShot",typeof(EnemyShot)) as EnemyShot;
+		Shot = Resources.Load ("EnemyShot",typeof(EnemyShot)) as EnemyShot;
 		InvokeRepeating ("Shoot", 1, 1);
 
 	}
@@ -38,7 +38,7 @@ public class Shooter : Enemy {
 		if (Random.Range (0, 100) < 40) {
 			// Speed stays 0 until a later roll fails, so consecutive shots keep it standing.
 			Speed = 0;
-			EnemyShot A = Instantiate (x) as EnemyShot;
+			EnemyShot A = Instantiate (Shot) as EnemyShot;
 			A.gameObject.transform.position = transform.position;
 				} else {
 			Speed = 2;				

@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class Shooter2 : Enemy {
 	
-	EnemyShot2 x;
+	EnemyShot2 Shot;
 	bool Move;
 	
 	// Use this for initialization
 	void Start () {
 		
 		// Loads the mana-drain shot prefab under the name EnemyManaShot.
-		x = Resources.Load ("EnemyManaShot",typeof(EnemyShot2)) as EnemyShot2;
+		Shot = Resources.Load ("EnemyManaShot",typeof(EnemyShot2)) as EnemyShot2;
 		InvokeRepeating ("Shoot", 1, 1);
 		
 	}
@@ -35,7 +35,7 @@ public class Shooter2 : Enemy {
 		// speed 2.
 		if (Random.Range (0, 100) < 40) {
 			Speed = 0;
-			EnemyShot2 A = Instantiate (x) as EnemyShot2;
+			EnemyShot2 A = Instantiate (Shot) as EnemyShot2;
 			A.gameObject.transform.position = transform.position;
 		} else {
 			Speed = 2;				

@@ -1,14 +1,14 @@
 using UnityEngine;
 public class Shooter3 : Enemy {
 	
-	PoisonMud x;
+	PoisonMud Poison;
 	bool Move;
 	
 	// Use this for initialization
 	void Start () {
 		
 		// Loads the poison puddle prefab named Poison.
-		x = Resources.Load ("Poison",typeof(PoisonMud)) as PoisonMud;
+		Poison = Resources.Load ("Poison",typeof(PoisonMud)) as PoisonMud;
 		InvokeRepeating ("Shoot", 1, 1);
 		
 	}
@@ -33,7 +33,7 @@ public class Shooter3 : Enemy {
 		// A 40% roll each second drops a poison puddle where it stands and stops it.
 		if (Random.Range (0, 100) < 40) {
 			Speed = 0;
-			PoisonMud A = Instantiate (x) as PoisonMud;
+			PoisonMud A = Instantiate (Poison) as PoisonMud;
 			A.gameObject.transform.position = transform.position;
 		} else {
 			Speed = 2;				

@@ -2,14 +2,14 @@ using UnityEngine;
 	
 public class Shooter4 : Enemy {
 	
-	EnemyShot4 x;
+	EnemyShot4 Shot;
 	bool Move;
 	
 	// Use this for initialization
 	void Start () {
 		
 		// Loads the confusion shot prefab named EnemyConfShot.
-		x = Resources.Load ("EnemyConfShot",typeof(EnemyShot4)) as EnemyShot4;
+		Shot = Resources.Load ("EnemyConfShot",typeof(EnemyShot4)) as EnemyShot4;
 		InvokeRepeating ("Shoot", 1, 1);
 		
 	}
@@ -34,7 +34,7 @@ public class Shooter4 : Enemy {
 		// A 40% roll each second fires a confusion shot and halts; failures restore speed 2.
 		if (Random.Range (0, 100) < 40) {
 			Speed = 0;
-			EnemyShot4 A = Instantiate (x) as EnemyShot4;
+			EnemyShot4 A = Instantiate (Shot) as EnemyShot4;
 			A.gameObject.transform.position = transform.position;
 		} else {
 			Speed = 2;				
