@@ -108,19 +108,16 @@ public class GUI_Rank : MonoBehaviour
 
 		var Dict = Json.Deserialize (ScoreResponse) as Dictionary<string, object>;
 
-		object obj = Dict ["data"];
-		List<object> Dataset = new List<object> ();
-		Dataset = (List<object>)obj;
+		List<object> Dataset = (List<object>)Dict ["data"];
 	
 		foreach (object I in Dataset) {
-			Dictionary<string, object> D2 = (Dictionary<string,object>)I;
+			Dictionary<string, object> Entry = (Dictionary<string,object>)I;
 			
-			Dictionary<string, object> User = (Dictionary<string, object>)D2 ["user"];
+			Dictionary<string, object> User = (Dictionary<string, object>)Entry ["user"];
 		
 			// Expects each entry under "data" to carry a "user" object with "name" and a "score"
 			// that parses as int; any missing key or bad value throws.
-			ScoreTuple Top = new ScoreTuple (User ["name"].ToString (), int.Parse (D2 ["score"].ToString ()));
-			RankList.Add (Top);
+			RankList.Add (new ScoreTuple (User ["name"].ToString (), int.Parse (Entry ["score"].ToString ())));
 		}
 
 		OrderRank ();
