@@ -35,18 +35,18 @@ public class GUI_Store : MonoBehaviour {
 	{
 		for (int I=0; I<Item.ItemList.Count; I++) {
 			
-			GameObject Label = Instantiate (PrefItemShop) as GameObject;
-			Label.transform.parent = ScrollView.transform;
-			ItemShop Shop = Label.GetComponent<ItemShop> ();
+			GameObject Tile = Instantiate (PrefItemShop) as GameObject;
+			Tile.transform.parent = ScrollView.transform;
+			ItemShop Shop = Tile.GetComponent<ItemShop> ();
 			
 			Shop.SetItem (Item.ItemList [I]);
 			Shop.SetImage (Shop.ItemReference.ImageShop);
 			Shop.SetSelection (false);
 			
-			ListaDeItens.Add (Label.gameObject);
+			ListaDeItens.Add (Tile);
 			
 			// Items are laid out left to right, each offset by its own width plus a 0.3 gap.
-			Label.transform.position = ScrollView.transform.position + new Vector3 (I* (Shop.GetSize ().x + 0.3f), 0, 0);
+			Tile.transform.position = ScrollView.transform.position + new Vector3 (I* (Shop.GetSize ().x + 0.3f), 0, 0);
 			
 			
 		}
